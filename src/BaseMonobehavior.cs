@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BaseMonobehavior : MonoBehaviour {
+  protected virtual void Start() {
+  }
+}
