@@ -23,7 +23,7 @@ public class MusicPlayer : BaseMonobehavior {
       // Clearing the saved choice means each launch starts unmuted, because CheckSound then takes
       // the branch without a key.
       PlayerPrefs.DeleteKey("sound");
-      Screen.SetResolution(Screen.width / 2, Screen.height / 2, FullScreenMode.ExclusiveFullScreen);
+      Screen.SetResolution(Display.main.systemWidth / 2, Display.main.systemHeight / 2, FullScreenMode.ExclusiveFullScreen);
       PlayMusic();
     } else if (gameObject.name != "myMusic") {
       Destroy(gameObject);

@@ -20,12 +20,9 @@ namespace UnityEngine {
   }
   public static class AudioListener { public static bool pause; }
   public enum FullScreenMode { ExclusiveFullScreen }
+  public class Display { public static Display main = new(); public int systemWidth = 1920, systemHeight = 1080; }
   public static class Screen {
-    public static int width = 1920, height = 1080;
-    public static void SetResolution(int width, int height, FullScreenMode mode) {
-      Screen.width = width; Screen.height = height;
-      WriteLine(width + "x" + height + " " + mode);
-    }
+    public static void SetResolution(int width, int height, FullScreenMode mode) { WriteLine(width + "x" + height + " " + mode); }
   }
   public static class PlayerPrefs {
     static Dictionary<string, int> values = new();
