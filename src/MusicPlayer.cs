@@ -8,7 +8,7 @@ public class MusicPlayer : BaseMonobehavior {
   public AudioClip[] SFXSounds;
   public AudioSource SFXAudioSource;
   public UnityEngine.Audio.AudioMixer mixer;
-  bool isOnOffSound;
+  bool isMuted;
   public Sprite OnSoundSprite, OffSoundSprite;
 
   public static MusicPlayer instance {
@@ -47,10 +47,10 @@ public class MusicPlayer : BaseMonobehavior {
 
   public void SoundOnOff(Image _img) {
     // True means muted; AudioListener.pause mirrors it.
-    isOnOffSound = !isOnOffSound;
-    AudioListener.pause = isOnOffSound;
+    isMuted = !isMuted;
+    AudioListener.pause = isMuted;
     // Stored 1 means sound on and 0 means muted; CheckSound pauses on any value but 1.
-    PlayerPrefs.SetInt("sound", isOnOffSound ? 0 : 1);
+    PlayerPrefs.SetInt("sound", isMuted ? 0 : 1);
     _img.sprite = AudioListener.pause ? OffSoundSprite : OnSoundSprite;
     CheckSound();
   }
