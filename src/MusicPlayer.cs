@@ -56,7 +56,7 @@ public class MusicPlayer : BaseMonobehavior {
   }
   public void CheckSound() {
     if (PlayerPrefs.HasKey("sound")) {
-      AudioListener.pause = PlayerPrefs.GetInt("sound") == 1 ? false : true;
+      AudioListener.pause = PlayerPrefs.GetInt("sound") != 1;
       for (int i = 0; i < GameManager.instance.soundImg.Length; i++) {
         if (!AudioListener.pause) {
           GameManager.instance.soundImg[i].sprite = OnSoundSprite;
